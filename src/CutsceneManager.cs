@@ -140,8 +140,18 @@ public class CutsceneManager : MonoBehaviour
         numberOfWicketsBeforeAd = 3;
     }
 
+    /// <summary>
+    /// Every numberOfWicketsBeforeAd-th cutscene pauses the game and shows an interstitial; Update
+    /// resumes the game once it is closed.
+    /// </summary>
     void checkAndShowInterstitalAd()
     {
+        cutsceneShownCount++;
+        if (cutsceneShownCount % numberOfWicketsBeforeAd == 0)
+        {
+            Time.timeScale = 0f;
+            Ads.Interstitial.Show(() => isInterstitalClosed = true);
+        }
     }
 
 }

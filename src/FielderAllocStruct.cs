@@ -8,8 +8,7 @@ public struct FielderAllocStruct
 	}
 	public override string ToString ()
 	{
-		// Formats the array reference itself, not its elements, so the output shows only the array
-		// type.
-		return string.Format ("[FielderAllocStruct: fielderData={0}]", fielderData);
+		// Lists the array's elements, the fielder numbers.
+		return string.Format ("[FielderAllocStruct: fielderData={0}]", string.Join (", ", fielderData));
 	}
 }

@@ -106,9 +106,8 @@ public class KitColor : MonoBehaviour {
 	Texture getOpponentTeamTexture(bool isBatsmanRightHanded) {
 
 		if (level.matchCategory == MatchCategory.TEST) {
-			// The lefty branch uses index 0, the player's TEST kit, while the righty branch uses
-			// index 1.
-			return !isBatsmanRightHanded ? teamKitsLefty[0] : teamKitsRighty[1];//AUS
+			// Both branches use index 1, the opponent's TEST kit.
+			return !isBatsmanRightHanded ? teamKitsLefty[1] : teamKitsRighty[1];//AUS
 		} else {
 			if (level.matchYear == 2010 || level.matchYear == 2011 || level.matchYear == 2012) {
 				return !isBatsmanRightHanded ? teamKitsLefty[7] : teamKitsRighty[7];

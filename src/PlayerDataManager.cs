@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using UnityEngine.Analytics;
 using UnityEngine.SceneManagement;
 
 public class PlayerDataManager : MonoBehaviour
@@ -18,16 +17,14 @@ public class PlayerDataManager : MonoBehaviour
 
     private void Awake()
     {
-        // Reset on every Awake, including a duplicate instance that is about to be destroyed.
-        // Because the field is static, a duplicate created after loading would set it back to
-        // false, while Start, which sets it true again, never runs on the destroyed object.
-        finishedLoadingSaveData = false;
         //Lets others find this game manager in the scene in any script by using 'instance' to access its functions and variables
         Debug.LogWarning(GetType().Name + "  " + System.Reflection.MethodBase.GetCurrentMethod().Name);
         // Only the first instance survives scene loads. Later copies are destroyed immediately, so
-        // their Start never runs and the data is not reloaded.
+        // their Start never runs and the data is not reloaded. Only the surviving instance clears
+        // the static loaded flag, so a duplicate leaves the loaded data marked as loaded.
         if (instance == null)
         {
+            finishedLoadingSaveData = false;
             instance = this;
             DontDestroyOnLoad(gameObject);
         }

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class BodyHit1 : MonoBehaviour
+{
+}

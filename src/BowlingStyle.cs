@@ -1,0 +1,1 @@
+public enum BowlingStyle { FAST, OFF_SPIN, LEG_SPIN }

@@ -1,0 +1,1 @@
+public enum MatchCategory { TEST, ODI, T20 }
