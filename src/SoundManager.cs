@@ -4,7 +4,7 @@ using UnityEngine;
 [RequireComponent(typeof(AudioSource))]
 public class SoundManager : MonoBehaviour
 {
-	static SoundManager instance;
+	public static SoundManager instance;
 	public List<AudioClip> clips;
 	AudioSource audioSource;
 
