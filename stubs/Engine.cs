@@ -17,8 +17,7 @@ namespace UnityEngine
 
 		internal static readonly List<GameObject> objects = new List<GameObject>();
 		internal static readonly List<(MonoBehaviour target, string method, float time)> invokes = new List<(MonoBehaviour, string, float)>();
-		static readonly List<(MonoBehaviour owner, IEnumerator routine)> routines = new List<(MonoBehaviour, IEnumerator)>();
-		static readonly Dictionary<IEnumerator, float> resumeTimes = new Dictionary<IEnumerator, float>();
+		static readonly List<Routine> routines = new List<Routine>();
 		static readonly Dictionary<int, Action> scenes = new Dictionary<int, Action>();
 		static List<Component> pendingAwake;
 		internal static int activeScene = -1;
@@ -57,8 +56,9 @@ namespace UnityEngine
 		/// <summary>Runs the routine up to its first yield, then on from the frames.</summary>
 		internal static void StartCoroutine(MonoBehaviour owner, IEnumerator routine)
 		{
-			if (step(routine))
-				routines.Add((owner, routine));
+			Routine r = new Routine { owner = owner, steps = routine };
+			if (r.step())
+				routines.Add(r);
 		}
 
 		/// <summary>One frame: Start, Update, coroutines, Invokes, tweens, then the camera callbacks.</summary>
@@ -73,8 +73,8 @@ namespace UnityEngine
 			}
 			foreach (MonoBehaviour mb in behaviours().ToList())
 				send(mb, "Update");
-			foreach (var r in routines.ToList())
-				if (r.owner.destroyed || (ready(r.routine) && !step(r.routine)))
+			foreach (Routine r in routines.ToList())
+				if (r.owner.destroyed || (r.ready() && !r.step()))
 					routines.Remove(r);
 			foreach (var i in invokes.Where(i => i.time <= Time.time).ToList()) {
 				invokes.Remove(i);
@@ -103,7 +103,6 @@ namespace UnityEngine
 			objects.ToList().ForEach(Object.DestroyImmediate);
 			invokes.Clear();
 			routines.Clear();
-			resumeTimes.Clear();
 			scenes.Clear();
 			DG.Tweening.DOTween.tweens.Clear();
 			activeScene = -1;
@@ -115,25 +114,34 @@ namespace UnityEngine
 		static IEnumerable<MonoBehaviour> behaviours() =>
 			objects.Where(o => o.activeSelf).SelectMany(o => o.components.OfType<MonoBehaviour>());
 
-		static bool ready(IEnumerator routine)
+		/// <summary>A running coroutine, and the game time its WaitForSeconds ends at.</summary>
+		class Routine
 		{
-			switch (routine.Current) {
-			case WaitForSeconds _:
-				return Time.time >= resumeTimes[routine];
-			case WaitUntil w:
-				return w.predicate();
-			default:
+			public MonoBehaviour owner;
+			public IEnumerator steps;
+			float resumeTime;
+
+			public bool ready()
+			{
+				switch (steps.Current) {
+				case WaitForSeconds _:
+					return Time.time >= resumeTime;
+				case WaitUntil w:
+					return w.predicate();
+				default:
+					return true;
+				}
+			}
+
+			/// <summary>Runs to the next yield; false once the routine has ended.</summary>
+			public bool step()
+			{
+				if (!steps.MoveNext())
+					return false;
+				if (steps.Current is WaitForSeconds wait)
+					resumeTime = Time.time + wait.seconds;
 				return true;
 			}
-		}
-
-		static bool step(IEnumerator routine)
-		{
-			if (!routine.MoveNext())
-				return false;
-			if (routine.Current is WaitForSeconds wait)
-				resumeTimes[routine] = Time.time + wait.seconds;
-			return true;
 		}
 
 		static object send(Component target, string message)

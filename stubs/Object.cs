@@ -30,13 +30,10 @@ namespace UnityEngine
 			return copy;
 		}
 
+		/// <summary>The scripts destroy whole objects: the object, its transform and components go at once.</summary>
 		public static void DestroyImmediate(Object obj)
 		{
-			GameObject go = obj as GameObject;
-			if (go == null) {
-				obj.destroyed = true;
-				return;
-			}
+			GameObject go = (GameObject)obj;
 			go.destroyed = go.transform.destroyed = true;
 			go.components.ForEach(c => c.destroyed = true);
 			Engine.objects.Remove(go);
@@ -44,7 +41,7 @@ namespace UnityEngine
 
 		public static void DontDestroyOnLoad(Object target)
 		{
-			((target as Component)?.gameObject ?? (GameObject)target).keptOnLoad = true;
+			((GameObject)target).keptOnLoad = true;
 		}
 	}
 
@@ -56,7 +53,7 @@ namespace UnityEngine
 		internal bool keptOnLoad, isPrefab;
 		bool active = true;
 
-		public GameObject(string name = "GameObject")
+		public GameObject(string name)
 		{
 			this.name = name;
 			transform = new Transform { gameObject = this };

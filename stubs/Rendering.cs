@@ -8,7 +8,6 @@ namespace UnityEngine
 	public class Camera : Component
 	{
 		public float fieldOfView = 60f;
-		public float aspect = 16f / 9f;
 		Matrix4x4? customProjection;
 
 		/// <summary>The camera tagged "MainCamera".</summary>
@@ -19,7 +18,7 @@ namespace UnityEngine
 			get {
 				if (customProjection.HasValue)
 					return customProjection.Value;
-				const float near = 0.3f, far = 1000f;
+				const float aspect = 16f / 9f, near = 0.3f, far = 1000f;
 				float f = 1f / (float)Math.Tan(fieldOfView * Math.PI / 360.0);
 				Matrix4x4 p = new Matrix4x4();
 				p[0, 0] = f / aspect; p[1, 1] = f;
