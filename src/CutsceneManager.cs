@@ -73,8 +73,8 @@ public class CutsceneManager : MonoBehaviour
 
 		batsman.GetComponent<BatsmanController>().playOutgoingCutscene();
 		nonStriker.GetComponent<NonStrikerController>().playIncomingCutscene();
-		// Ends the cutscene after 4 seconds unless skipCutscene already ended it; the flag keeps
-		// the second call from running twice.
+		// Ends the cutscene after 4 seconds; skipCutscene cancels this call, so it cannot end the
+		// cutscene of a later wicket.
 		this.Invoke ("endCutscene", 4.0f);
 	}
 
@@ -90,6 +90,7 @@ public class CutsceneManager : MonoBehaviour
      }
 
 	public void skipCutscene(){
+		CancelInvoke ("endCutscene");
 		endCutscene ();
 	}
 

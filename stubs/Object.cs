@@ -91,6 +91,8 @@ namespace UnityEngine
 		public void StartCoroutine(IEnumerator routine) => Engine.StartCoroutine(this, routine);
 
 		public void Invoke(string methodName, float time) => Engine.invokes.Add((this, methodName, Time.time + time));
+
+		public void CancelInvoke(string methodName) => Engine.invokes.RemoveAll(i => i.target == this && i.method == methodName);
 	}
 
 	public class Transform : Component
