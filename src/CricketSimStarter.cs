@@ -71,8 +71,7 @@ public class CricketSimStarter : MonoBehaviour
 		// Both flags must be true before any team setup or Init call runs, since those read prefab
 		// and save state.
 		yield return new WaitUntil(() => {
-			bool b = true;
-			return ObtariaPrefabLoader.finishedLoadingPrefabs && PlayerDataManager.finishedLoadingSaveData == b;
+			return ObtariaPrefabLoader.finishedLoadingPrefabs && PlayerDataManager.finishedLoadingSaveData;
 		});
 
 		ObtariaUtils.Log ("Finished Loading all Prefabs and Player Data");
