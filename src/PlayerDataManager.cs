@@ -76,10 +76,8 @@ public class PlayerDataManager : MonoBehaviour
 
         // PlayerData is serialized to a string first and then stored inside the versioned wrapper.
         // LoadData must unwrap it the same way.
-        var tmpPdStr = StringSerializationAPI.Serialize(typeof(PlayerData), playerData);
-        
         // The file name must match the one that LoadData checks for under persistentDataPath.
-        MySerializer.Save("PlayerData.dat", new PlayerDataSaveWrapperV1(tmpPdStr));
+        MySerializer.Save("PlayerData.dat", new PlayerDataSaveWrapperV1(StringSerializationAPI.Serialize(typeof(PlayerData), playerData)));
     }
     //Loads player data from file
     public void LoadData()
@@ -92,11 +90,10 @@ public class PlayerDataManager : MonoBehaviour
         if (System.IO.File.Exists(path + "/PlayerData.dat"))
         {//PlayerData.dat exists
             Debug.LogWarning("Save File found");
-            var tmpPdWrapper = MySerializer.Load<PlayerDataSaveWrapperV1>("PlayerData.dat");
 
             // A failed deserialization yields null through "as", and the next line would then
             // throw when it reads StoreInventory.
-            playerData = StringSerializationAPI.Deserialize(typeof(PlayerData), tmpPdWrapper.playerDataString) as PlayerData;
+            playerData = StringSerializationAPI.Deserialize(typeof(PlayerData), MySerializer.Load<PlayerDataSaveWrapperV1>("PlayerData.dat").playerDataString) as PlayerData;
             // After loading, the saved inventory replaces the store's inventory.
             StoreManager.StoreInventory = playerData.StoreInventory;
 
